@@ -27,6 +27,7 @@ namespace UnityEngine {
 		public static void Boot () {
 			objects.Clear();
 			keys.Clear();
+			screen.Clear();
 			pointer = null;
 			quit = false;
 			Load(0);
