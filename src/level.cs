@@ -18,11 +18,11 @@ public class level : MonoBehaviour {
 	}
 	
 	void OnGUI () {
-		// The level 1 and 2 buttons have empty bodies and only draw textures; only level 3 loads a
-		// scene.
+		// The level 1 button has an empty body and only draws its texture; level 2 and 3 open their
+		// selection screens.
 		if (GUI.Button(new Rect((Screen.width-(Screen.width/3)*1),Screen.height/6,Screen.width/2,Screen.height/6), level1, GUIStyle.none)){};
 		
-		if (GUI.Button(new Rect((Screen.width-(Screen.width/3)*1),Screen.height/6 * 2 ,Screen.width/2,Screen.height/6), level2, GUIStyle.none)){};
+		if (GUI.Button(new Rect((Screen.width-(Screen.width/3)*1),Screen.height/6 * 2 ,Screen.width/2,Screen.height/6), level2, GUIStyle.none)){ Application.LoadLevel("level2"); };
 		
 		// Opens the level3 selection screen, not gameplay scene "3".
 		if (GUI.Button(new Rect((Screen.width-(Screen.width/3)*1),(Screen.height/6) * 3,Screen.width/2,Screen.height/6), level3, GUIStyle.none)) { Application.LoadLevel("level3");

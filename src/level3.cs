@@ -22,8 +22,8 @@ public class level3 : MonoBehaviour {
 		if (GUI.RepeatButton(new Rect((Screen.width-(Screen.width/3)*1),Screen.height/6,Screen.width/2,Screen.height/6), level1, GUIStyle.none)) { Application.LoadLevel("level");
 		};
 		
-		// The level 2 entry has an empty body, so selecting it from here does nothing.
-		if (GUI.RepeatButton(new Rect((Screen.width-(Screen.width/3)*1),Screen.height/6 * 2 ,Screen.width/2,Screen.height/6), level2, GUIStyle.none)) { 
+		// Opens the level2 selection screen.
+		if (GUI.RepeatButton(new Rect((Screen.width-(Screen.width/3)*1),Screen.height/6 * 2 ,Screen.width/2,Screen.height/6), level2, GUIStyle.none)) { Application.LoadLevel("level2");
 		};
 		
 		// This screen's own entry is display only.

@@ -85,9 +85,12 @@ public class JobTests {
 
 	[Fact]
 	public void LevelSelectScreensLoadTheirScenes () {
-		Walk("play level", "level3 level3", "level1 level", "level3 level3", "back mm", "play level", "play 1");
+		Walk("play level", "level3 level3", "level1 level", "level2 level2", "level1 level", "level3 level3", "level2 level2",
+			"level3 level3", "back mm", "play level", "play 1");
 		NewRun();
 		Walk("play level", "level3 level3", "play 3");
+		NewRun();
+		Walk("play level", "level2 level2", "play 2");
 	}
 
 	[Fact]
@@ -193,7 +196,7 @@ public class JobTests {
 
 	[Fact]
 	public void GameOverShowsTheScoresStoresAHighScoreAndReplaysTheLevel () {
-		Walk("play level", "level3 level3", "play 3");
+		Walk("play level", "level2 level2", "play 2");
 		Die();
 		var screen = Do("wait 500");
 		Assert.Equal("Game Over", Application.loadedLevelName);
@@ -201,7 +204,7 @@ public class JobTests {
 		Assert.True(Number(screen, "[DISTANCE FALLEN : ") > 0);
 		Assert.Equal(score, Number(screen, "[HIGH SCORE :"));
 		Do("click replay");
-		Assert.Equal("3", Application.loadedLevelName);
+		Assert.Equal("2", Application.loadedLevelName);
 		Die();
 		Do("wait 500");
 		Walk("mainMenu mm");
