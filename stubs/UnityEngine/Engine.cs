@@ -103,7 +103,7 @@ namespace UnityEngine {
 		}
 
 		static void Touch (GameObject a, GameObject b) {
-			foreach (var behaviour in a.components.OfType<MonoBehaviour>().Where(m => m.started).ToList()) {
+			foreach (var behaviour in a.components.OfType<MonoBehaviour>().Where(m => m.started)) {
 				Send(behaviour, "OnTriggerEnter", b.GetComponent<Collider>());
 			}
 		}
