@@ -60,7 +60,7 @@ namespace UnityEngine {
 		}
 
 		static List<MonoBehaviour> Behaviours () {
-			return objects.ToList().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+			return objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 		}
 
 		static void Run (string method) {
