@@ -27,9 +27,6 @@ public class ParseScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// GUI calls belong in OnGUI; from Update this draws nothing useful.
-		if (GUI.Button(new Rect(0,Screen.height - 450,600,300), splash , GUIStyle.none))  { 
-		}
 		// Keeps this object across scene loads, so score, high score and level survive into Game
 		// Over.
 		DontDestroyOnLoad(gameObject);
@@ -64,6 +61,10 @@ public class ParseScript : MonoBehaviour {
 	
 	void OnGUI()
 	{
+		if (Application.loadedLevelName == "SplashScreen") {
+			if (GUI.Button(new Rect(0,Screen.height - 450,600,300), splash , GUIStyle.none))  { 
+			}
+		}
 		if (Application.loadedLevelName == "Game Over") {
 			if (GUI.Button(new Rect(25,Screen.height - 240,100,80), "DISTANCE FALLEN : " + distanceFallen , whiteStyle )) {	}	
 			if (GUI.Button(new Rect(25,Screen.height - 320,100,80), "HIGH SCORE :" + highScore, whiteStyle)){				  

@@ -72,6 +72,7 @@ public class JobTests {
 		var screens = output.ToString().Split("scene ").Skip(1).ToArray();
 		Assert.Equal(new[] { "SplashScreen", "mm", "mm", "level", "mm", "mm" }, screens.Select(s => s.Split('\n')[0]));
 		Assert.All(screens, s => Assert.Contains("  ParseScript (", s));
+		Assert.Contains("[splash]", screens[1]);
 	}
 
 	[Fact]

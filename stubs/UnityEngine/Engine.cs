@@ -69,7 +69,12 @@ namespace UnityEngine {
 
 		static void Send (MonoBehaviour behaviour, string method, params object[] args) {
 			var found = behaviour.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			found?.Invoke(behaviour, args);
+			try {
+				found?.Invoke(behaviour, args);
+			} catch (TargetInvocationException e) {
+				// As in Unity, an exception ends only this call, and is logged.
+				Console.Error.WriteLine($"{e.InnerException.GetType()}: {e.InnerException.Message} ({behaviour.GetType().Name}.{method})");
+			}
 		}
 
 		// One physics step: velocities take the added forces (mass 1) and move their objects; colliders that
@@ -109,9 +114,10 @@ namespace UnityEngine {
 		}
 
 		// A control drawn in OnGUI is kept as the screen; it is true while the pointer is down inside it, and
-		// the first such control of a frame uses the press up, as a click is used by one control.
+		// the first such control of a frame uses the press up, as a click is used by one control. As in Unity,
+		// a control drawn outside OnGUI throws.
 		internal static bool Control (Rect r, string name) {
-			if (!inGUI) return false;
+			if (!inGUI) throw new ArgumentException("You can only call GUI functions from inside OnGUI.");
 			screen.Add((name, r));
 			if (pressUsed || !(pointer is Vector2 p) || p.x < r.x || p.y < r.y || p.x >= r.x + r.width || p.y >= r.y + r.height) return false;
 			return pressUsed = true;
