@@ -6,12 +6,12 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// The jobs, run through the example's scenes with the commands that a user types.
-public class JobTests {
+// The game, played through the example's scenes with the commands that a user types.
+public class GameTests {
 	const int Chopper = 0, Missile = 1, Health = 3, Bonus = 4;
 	readonly StringWriter output = new StringWriter();
 
-	public JobTests () {
+	public GameTests () {
 		Environment.SetEnvironmentVariable("PLAYERPREFS", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt"));
 		Console.SetOut(output);
 		NewRun();
