@@ -11,7 +11,7 @@ public class ParseScript : MonoBehaviour {
 	public Texture bar;
 	public Texture exit;
 	private float targetDistance;
-	public static int bloodEnabled;
+	public static int bloodDisabled;
 	public static bool addBonus;
 	public GUIStyle myStyle;
 	public GUIStyle whiteStyle;
@@ -21,7 +21,7 @@ public class ParseScript : MonoBehaviour {
 		// Passing the field as the default keeps its current value, 0 at first, when no key is
 		// stored.
 		highScore = PlayerPrefs.GetFloat("highScore",highScore);
-		bloodEnabled = PlayerPrefs.GetInt("bloodStatus", bloodEnabled);
+		bloodDisabled = PlayerPrefs.GetInt("bloodStatus", bloodDisabled);
 		
 	}
 	
@@ -84,14 +84,14 @@ public class ParseScript : MonoBehaviour {
 			
 			// Only one of the two buttons is drawn, based on the current state. Clicking the tick
 			// sets 1 and shows the box on the next frame.
-			if (bloodEnabled == 0 && GUI.Button(new Rect((Screen.width-(Screen.width/20)*14),(Screen.height/20)*7,Screen.width/8,Screen.height/8), tick , GUIStyle.none)){
-				bloodEnabled = 1;
+			if (bloodDisabled == 0 && GUI.Button(new Rect((Screen.width-(Screen.width/20)*14),(Screen.height/20)*7,Screen.width/8,Screen.height/8), tick , GUIStyle.none)){
+				bloodDisabled = 1;
 				// Saved right away so the choice carries over between sessions.
-				PlayerPrefs.SetInt("bloodStatus", bloodEnabled);
+				PlayerPrefs.SetInt("bloodStatus", bloodDisabled);
 			}
-			if (bloodEnabled == 1 && GUI.Button(new Rect((Screen.width-(Screen.width/20)*14),(Screen.height/20)*7,Screen.width/8,Screen.height/8), box , GUIStyle.none)){
-				bloodEnabled = 0;
-				PlayerPrefs.SetInt("bloodStatus", bloodEnabled);
+			if (bloodDisabled == 1 && GUI.Button(new Rect((Screen.width-(Screen.width/20)*14),(Screen.height/20)*7,Screen.width/8,Screen.height/8), box , GUIStyle.none)){
+				bloodDisabled = 0;
+				PlayerPrefs.SetInt("bloodStatus", bloodDisabled);
 			}
 		}
 		

@@ -3,7 +3,7 @@ using UnityEngine;
 public class Player : MonoBehaviour {
 	
 	public static int health;
-	public static int bloodEnabled;
+	public static int bloodDisabled;
 	public GameObject bloodParticle;
 	public GameObject bonusParticle;
 	public GameObject target;
@@ -24,7 +24,7 @@ public class Player : MonoBehaviour {
 		distanceFallen = 0;
 		// Copies the gore setting once when the level starts; toggling mid-level has no effect
 		// until the next load.
-		bloodEnabled = ParseScript.bloodEnabled;
+		bloodDisabled = ParseScript.bloodDisabled;
 	}
 	
 	// Update is called once per frame
@@ -53,7 +53,7 @@ public class Player : MonoBehaviour {
 			Destroy(col.gameObject);
 			// The gore toggle stores 0 for the ticked state, and blood spawns only when the value
 			// is 0.
-			if (bloodEnabled == 0) {
+			if (bloodDisabled == 0) {
 				spawnBlood();
 			}
 		}

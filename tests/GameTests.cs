@@ -19,7 +19,7 @@ public class GameTests {
 
 	// Starts the program again, with the static state that a new process has.
 	static void NewRun () {
-		ParseScript.bloodEnabled = 0;
+		ParseScript.bloodDisabled = 0;
 		Player.targetSpawned = false;
 		Program.Start();
 	}
