@@ -4,7 +4,7 @@ public class Birds : MonoBehaviour {
 	
 	private Vector3 target;
 	
-	private float xDir;
+	private float targetX;
 	
 	private int speed = 30; 
 	
@@ -13,10 +13,10 @@ public class Birds : MonoBehaviour {
 	void Start () { 
 		// Random.Range with int arguments returns an int from -20 to 19, so birds only fly to
 		// whole-number x positions.
-		xDir = Random.Range(-20, 20); 
+		targetX = Random.Range(-20, 20); 
 		target = transform.position; 
 		target.z = -16; 
-		target.x = xDir; 
+		target.x = targetX; 
 	
 	}
 	
